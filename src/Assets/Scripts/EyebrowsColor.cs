@@ -3,6 +3,7 @@ using UnityEngine.UI;
 
 public class EyebrowsColor : MonoBehaviour
 {
+    public static EyebrowsColor instance;
     public GameObject jasmine_eyebrows, mia_eyebrows, nessa_eyebrows, alisha_eyebrows;
 
     public GameObject color_panel;
@@ -14,7 +15,7 @@ public class EyebrowsColor : MonoBehaviour
     Color newcolor;
     void Start()
     {
-
+        instance = this;
     }
 
     // Update is called once per frame

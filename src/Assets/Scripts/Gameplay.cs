@@ -295,6 +295,8 @@ public class Gameplay: MonoBehaviour
             {
                 dirty_hair_alpha -= timeofmotion;
                 germs_alpha -= timeofmotion;
+                image1 = Secondscreenplay.instance.dirty_Hair.GetComponent<Image>();
+                image1.color = new Color(image1.color.r, image1.color.g, image1.color.b, dirty_hair_alpha);
 
                 image2 = Secondscreenplay.instance.germs.GetComponent<Image>();
                 newcolor2 = new Color(image2.color.r, image2.color.g, image2.color.b, germs_alpha);
@@ -545,7 +547,7 @@ public class Gameplay: MonoBehaviour
         if (visibility_eyebrows == 1)
         {
 
-            Eyebrows.instance.eyebrows_panel.SetActive(true);
+            EyebrowsColor.instance.color_panel.SetActive(true);
 
             Animator anim = Eye_brows_animc.GetComponent<Animator>();
             anim.enabled = false;
