@@ -47,16 +47,16 @@ namespace UnityEngine
             behaviours.ToList().ForEach(b => Begin(b, true));
             Triggers();
             foreach (var behaviour in behaviours.ToList())
-                if (!behaviour.destroyed && behaviour.isActiveAndEnabled) Send(behaviour, "Update");
+                if (behaviour.isActiveAndEnabled) Send(behaviour, "Update");
             foreach (var coroutine in coroutines.ToList())
             {
-                if (coroutine.owner.destroyed || !coroutine.owner.gameObject.activeInHierarchy) coroutines.Remove(coroutine);
+                if (!coroutine.owner.gameObject.activeInHierarchy) coroutines.Remove(coroutine);
                 else if (frame > coroutine.frame && time >= coroutine.resumeAt - 1e-6) Step(coroutine);
             }
             foreach (var due in invokes.Where(i => time >= i.at - 1e-6).ToList())
             {
                 invokes.Remove(due);
-                if (!due.target.destroyed) Send(due.target, due.method);
+                Send(due.target, due.method);
             }
             if (loadPending) Load();
         }
@@ -90,7 +90,7 @@ namespace UnityEngine
 
         static void Begin(MonoBehaviour behaviour, bool start)
         {
-            if (behaviour.destroyed || !behaviour.gameObject.activeInHierarchy) return;
+            if (!behaviour.gameObject.activeInHierarchy) return;
             if (!behaviour.awoken)
             {
                 behaviour.awoken = true;
