@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One test a job of ../shared/jobs.md, numbered as there.
+// One test a job the game offers, numbered from the intro (01) to the paint book (19); the comb (10) and scissors (11) are in RuleTests.
 public class JobTests : Salon
 {
     [Fact]
