@@ -26,6 +26,9 @@ public class RuleTests : Salon
         Usable(colours, Gameplay.instance.visibilty_magnifier, "Gameplay.magnifier");
         Assert.Equal(colours, Shown("Secondscreenplay.magifier_hand"));
         Usable(straightener, Gameplay.instance.visibility_HairStrightner, "Gameplay.hairStrightner");
+        Do("wait 15");
+        Assert.All(new[] { "nessa", "alisha", "sad", "jasmine" },
+            name => Assert.NotEqual(hairUp.StartsWith(name + "_"), Shown($"Secondscreenplay.{name}_collisionUP")));
     }
 
     // Job 11: the scissors cut Nessa's or the sad girl's hair and ready the colours and the magnifier.

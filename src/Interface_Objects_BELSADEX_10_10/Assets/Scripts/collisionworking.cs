@@ -176,7 +176,7 @@ public class collisionworking : MonoBehaviour {
 			}
 			yield return 0;
 		}
-		Secondscreenplay.instance.nessa_collisionUP.SetActive (false);
+		Secondscreenplay.instance.jasmine_collisionUP.SetActive (false);
 	}
 
 	IEnumerator alisha_alpha()
@@ -196,7 +196,7 @@ public class collisionworking : MonoBehaviour {
 
 			yield return 0;
 		}
-		Secondscreenplay.instance.jasmine_collisionUP.SetActive (false);
+		Secondscreenplay.instance.alisha_collisionUP.SetActive (false);
 	}
 
 	IEnumerator nessa_alpha()
@@ -483,7 +483,7 @@ public class collisionworking : MonoBehaviour {
 			}
 			if(timeofStay > 1)
 			{	
-				SoundManager._instance.hair_dryer.Stop ();
+				SoundManager._instance.scissor.Stop ();
 				if (! SoundManager._instance.happy.isPlaying) {
 					SoundManager._instance.happy.Play ();
 				} 
