@@ -177,7 +177,7 @@ public class JobTests : Salon
         Do("hairColor." + button);
         Assert.False(Shown("Gameplay.color_panel"));
         var images = "alisha_hairDown_Color nessa_hairDown_Color nessa_hairDowncut_Color nessa_backcut_color nessa_backdown_color sadgirl_hairDown_Color" +
-            " sadgirl_haircut_color sadgirl_backdown_color jasmine_hairS_right jasmine_hairS_left jasmine_hairC_right jasmine_hairC_left jasmine_back magnifier";
+            " sadgirl_haircut_color sadgirl_backdown_color jasmine_hairS_right jasmine_hairS_left jasmine_hairC_right jasmine_hairC_left jasmine_back jasmine_cut magnifier";
         Assert.All(images.Split(' '), image => Assert.Equal(new Color32(r, g, b, 255), Colour("hairColor." + image)));
     }
 

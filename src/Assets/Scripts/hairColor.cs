@@ -53,7 +53,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
@@ -111,7 +111,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
@@ -163,7 +163,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
@@ -216,7 +216,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
@@ -269,7 +269,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
@@ -322,7 +322,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
@@ -376,7 +376,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
@@ -430,7 +430,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
@@ -484,7 +484,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
@@ -538,7 +538,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
@@ -593,7 +593,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
@@ -647,7 +647,7 @@ public class hairColor : MonoBehaviour {
         image6 = jasmine_hairS_right.GetComponent<Image>();
         image6.color = newcolor1;
 
-        image7 = jasmine_hairC_left.GetComponent<Image>();
+        image7 = jasmine_cut.GetComponent<Image>();
         image7.color = newcolor1;
         image8 = jasmine_hairC_right.GetComponent<Image>();
         image8.color = newcolor1;
