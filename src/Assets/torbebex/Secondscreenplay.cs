@@ -172,7 +172,7 @@ public class Secondscreenplay : MonoBehaviour {
             paintScreen6_alpha = paintScreen6_alpha - 0.01f;
             newcolor6 = new Color(image6.color.r, image6.color.g, image6.color.b, paintScreen6_alpha);
             image6.color = newcolor6;
-            paintScreen1_alpha = paintScreen1_alpha + 0.5f;
+            paintScreen1_alpha = paintScreen1_alpha + 0.01f;
             newcolor1 = new Color(image1.color.r, image1.color.g, image1.color.b, paintScreen1_alpha);
             image1.color = newcolor1;
             if (i > 0.0f) {
