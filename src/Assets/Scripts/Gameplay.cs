@@ -90,7 +90,7 @@ public class Gameplay: MonoBehaviour
         hairdrier_pos = hairDrier.transform.position;
         shampoo_newpos = shampoo.transform.position;
         comb_pos = comb.transform.position;
-        hair_dyepos = hairDrier.transform.position;
+        hair_dyepos = hairDye.transform.position;
         Scissor_pos = Scissor.transform.position;
           
    
@@ -290,7 +290,7 @@ public class Gameplay: MonoBehaviour
         
         if (hide_dirt)
         {
-            timeofmotion = Time.deltaTime - 0.01f;
+            timeofmotion = Time.deltaTime * 0.4f;
             if (timeofmotion < 0.5f)
             {
                 dirty_hair_alpha -= timeofmotion;
@@ -685,7 +685,7 @@ public class Gameplay: MonoBehaviour
             hairDrier.transform.position = hairdrier_pos;
             shampoo.transform.position = shampoo_newpos;
             comb.transform.position = comb_pos;
-            hairDrier.transform.position = hair_dyepos;
+            hairDye.transform.position = hair_dyepos;
             Scissor.transform.position = Scissor_pos;
 
             
