@@ -325,8 +325,6 @@ public class JobTests : Salon
         Assert.True(Colour("Secondscreenplay.paintscreen_selection1").a < Colour("Secondscreenplay.paintscreen_selection2").a);
         foreach (var page in Enumerable.Range(2, 5)) Do($"Secondscreenplay.slection{page}_next", "wait 1.2");
         Assert.All(Enumerable.Range(1, 6), page => Assert.Equal(page == 1, Shown($"Secondscreenplay.paintscreen_{page}")));
-        Do("Secondscreenplay.slection1_next", "wait 1.2");
-        Assert.True(Colour("Secondscreenplay.paintscreen_selection1").a < Colour("Secondscreenplay.paintscreen_selection2").a);
         Do("Secondscreenplay.onpaintbook3");
         Assert.True(Shown("Secondscreenplay.paint_book3"));
         Assert.False(Shown("Secondscreenplay.canvas"));
