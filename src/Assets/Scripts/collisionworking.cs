@@ -51,7 +51,7 @@ public class collisionworking : MonoBehaviour {
 		image2.color = newcolor2;
 
 		image3 = Gameplay.instance.shampoo.GetComponent<Image> ();
-		newcolor3 = new Color (image3.color.r, image3.color.g, image3.color.b, 1f);
+		newcolor3 = new Color (image3.color.r, image3.color.g, image3.color.b, shampoo_Alpha_value);
 		image3.color = newcolor3;
 
 		image4 = Gameplay.instance.hairDye.GetComponent<Image> ();
