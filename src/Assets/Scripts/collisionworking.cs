@@ -24,7 +24,7 @@ public class collisionworking : MonoBehaviour {
 	Animator anim;
 	int hair_Selector;
 
-	private int i,i2,i3,i4,i5 ,i6;
+	private int shampoo_particle_played,comb_particle_played,drier_particle_played,scissor_particle_played,straightner_particle_played ,i6;
 
 	Image image1,image2,image3,image4,image5,image6,image7,image8,image9,image10,image11,image12,image13,image14,image15,image16,image17,image18,image19,image20,image21,image22,image23,image24;
 	Color newcolor1 ,newcolor2,newcolor3,newcolor4 ,newcolor5 ,newcolor6 ,newColor7 ,newColor8 ,newColor9 ,newColor10 ,newColor11 ,newColor12
@@ -293,9 +293,9 @@ public class collisionworking : MonoBehaviour {
 			{
 				SoundManager._instance.comb.Stop ();
 				anim.SetBool("complete_slidervalue",false);
-				if(i2 == 0) {
+				if(comb_particle_played == 0) {
 					Secondscreenplay.instance.completion_particle_up.Play ();
-					i2 = 1;
+					comb_particle_played = 1;
 				} 
 				Gameplay.instance.visibility_Comb = 0;
 				comb_Alpha_value = 0.5f;
@@ -388,10 +388,10 @@ public class collisionworking : MonoBehaviour {
 				SoundManager._instance.bubbles.Stop ();
 				anim.SetBool("complete_slidervalue",false);
 
-				if(i == 0) {
+				if(shampoo_particle_played == 0) {
 					Secondscreenplay.instance.completion_particle_up.Play ();
-					Debug.Log (i);
-					i = 1;
+					Debug.Log (shampoo_particle_played);
+					shampoo_particle_played = 1;
 				}
 
 				Gameplay.instance.visibility_Shampoo = 0;
@@ -430,9 +430,9 @@ public class collisionworking : MonoBehaviour {
 			{
 
 				SoundManager._instance.hair_dryer.Stop ();
-				if(i3 == 0) {
+				if(drier_particle_played == 0) {
 					Secondscreenplay.instance.completion_particle_up.Play ();
-					i3 = 1;
+					drier_particle_played = 1;
 				} 
 				anim.SetBool("complete_slidervalue",false);
 				Gameplay.instance.bubble_hair.GetComponent<Animator> ().enabled = false;
@@ -489,9 +489,9 @@ public class collisionworking : MonoBehaviour {
 				} 
 
 				Secondscreenplay.instance.magifier_hand.SetActive(true);
-				if(i4 == 0) {
+				if(scissor_particle_played == 0) {
 					Secondscreenplay.instance.completion_particle_down.Play ();
-					i4 = 1;
+					scissor_particle_played = 1;
 				} 
 				anim.SetBool("complete_slidervalue",false);
 				if(Gameplay.instance.Character_Selection == 2)
@@ -567,9 +567,9 @@ public class collisionworking : MonoBehaviour {
 			if(timeofStay > 1)
 			{
 				SoundManager._instance.comb.Stop ();
-				if(i5 == 0) {
+				if(straightner_particle_played == 0) {
 					Secondscreenplay.instance.completion_particle_down.Play ();
-					i5 = 1;
+					straightner_particle_played = 1;
 				} 
 
 				anim.SetBool("complete_slidervalue",false);
