@@ -166,7 +166,7 @@ public class Gameplay: MonoBehaviour
 
 
     private bool hide_dirt;
-    private float timeofmotion0,timeofmotion1,timeofmotion2,timeofmotion3,timeofmotion4;
+    private float play_eyes_time,nessa_eyes_time,alisha_eyes_time,jasmine_eyes_time,sadgirl_eyes_time;
     private bool isEyeOpen = true;
 
     private Animator anim;
@@ -182,43 +182,43 @@ public class Gameplay: MonoBehaviour
     {
         if (play_screen == 0)
         {
-            timeofmotion0 += Time.deltaTime;
+            play_eyes_time += Time.deltaTime;
 
             if (isEyeOpen)
             {
-                if (timeofmotion0 > 0.2f)
+                if (play_eyes_time > 0.2f)
                 {
                     play_eyes.SetActive(false);
-                    timeofmotion0 = 0;
+                    play_eyes_time = 0;
                     isEyeOpen = false;
                 }
             }
             else
             {
-                if (timeofmotion0 > 3)
+                if (play_eyes_time > 3)
                 {
                     play_eyes.SetActive(true);
-                    timeofmotion0 = 0;
+                    play_eyes_time = 0;
                     isEyeOpen = true;
                 }
             }
         }
         else if (nessa_press == 1)
         {
-            timeofmotion1 += Time.deltaTime;
+            nessa_eyes_time += Time.deltaTime;
 
             if (isEyeOpen)
             {
-                if (timeofmotion1 > 0.2f)
+                if (nessa_eyes_time > 0.2f)
                 {
                     nessa_eyes.SetActive(false);
-                    timeofmotion1 = 0;
+                    nessa_eyes_time = 0;
                     isEyeOpen = false;
                 }
             }else{
-                if(timeofmotion1 > 3){
+                if(nessa_eyes_time > 3){
                      nessa_eyes.SetActive(true);
-                        timeofmotion1 = 0;
+                        nessa_eyes_time = 0;
                         isEyeOpen = true;
                 }
             }
@@ -226,20 +226,20 @@ public class Gameplay: MonoBehaviour
         }
         else if (alisha_press == 1)
         {
-            timeofmotion2 += Time.deltaTime;
+            alisha_eyes_time += Time.deltaTime;
 
             if (isEyeOpen)
             {
-                if (timeofmotion2 > 0.2f)
+                if (alisha_eyes_time > 0.2f)
                 {
                     alisha_eyes.SetActive(false);
-                    timeofmotion2 = 0;
+                    alisha_eyes_time = 0;
                     isEyeOpen = false;
                 }
             }else{
-                if(timeofmotion2 > 3){
+                if(alisha_eyes_time > 3){
                      alisha_eyes.SetActive(true);
-                        timeofmotion2 = 0;
+                        alisha_eyes_time = 0;
                         isEyeOpen = true;
                 }
             }
@@ -247,20 +247,20 @@ public class Gameplay: MonoBehaviour
         }
         else if (jasmine_press == 1)
         {
-            timeofmotion3 += Time.deltaTime;
+            jasmine_eyes_time += Time.deltaTime;
 
             if (isEyeOpen)
             {
-                if (timeofmotion3 > 0.2f)
+                if (jasmine_eyes_time > 0.2f)
                 {
                     jasmine_eyes.SetActive(false);
-                    timeofmotion3 = 0;
+                    jasmine_eyes_time = 0;
                     isEyeOpen = false;
                 }
             }else{
-                if(timeofmotion3 > 3){
+                if(jasmine_eyes_time > 3){
                      jasmine_eyes.SetActive(true);
-                        timeofmotion3 = 0;
+                        jasmine_eyes_time = 0;
                         isEyeOpen = true;
                 }
             }
@@ -268,20 +268,20 @@ public class Gameplay: MonoBehaviour
         }
         else if (sadgirl_press == 1)
         {
-            timeofmotion4 += Time.deltaTime;
+            sadgirl_eyes_time += Time.deltaTime;
 
             if (isEyeOpen)
             {
-                if (timeofmotion4 > 0.2f)
+                if (sadgirl_eyes_time > 0.2f)
                 {
                     sadgirl_eyes.SetActive(false);
-                    timeofmotion4 = 0;
+                    sadgirl_eyes_time = 0;
                     isEyeOpen = false;
                 }
             }else{
-                if(timeofmotion4 > 3){
+                if(sadgirl_eyes_time > 3){
                      sadgirl_eyes.SetActive(true);
-                        timeofmotion4 = 0;
+                        sadgirl_eyes_time = 0;
                         isEyeOpen = true;
                 }
             }
