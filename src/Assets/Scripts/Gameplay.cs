@@ -36,7 +36,7 @@ public class Gameplay: MonoBehaviour
     hairdye_Nessapos,hairdye_Alishapos,hairdye_Sadgirl,hairdye_jasminepos,
     hairStrightner_jasminepos,Scissor_Alishapos,Scissor_Nessa;
 
-    private float dirty_hair_alpha = 1, germs_alpha = 1, bubble_hair_alpha,timeofmotion;
+    private float dirty_hair_alpha = 1, germs_alpha = 1, bubble_hair_alpha,dirt_fade_step;
 
     // Use this for initialization
     void Awake()
@@ -290,11 +290,11 @@ public class Gameplay: MonoBehaviour
         
         if (hide_dirt)
         {
-            timeofmotion = Time.deltaTime * 0.4f;
-            if (timeofmotion < 0.5f)
+            dirt_fade_step = Time.deltaTime * 0.4f;
+            if (dirt_fade_step < 0.5f)
             {
-                dirty_hair_alpha -= timeofmotion;
-                germs_alpha -= timeofmotion;
+                dirty_hair_alpha -= dirt_fade_step;
+                germs_alpha -= dirt_fade_step;
                 image1 = Secondscreenplay.instance.dirty_Hair.GetComponent<Image>();
                 image1.color = new Color(image1.color.r, image1.color.g, image1.color.b, dirty_hair_alpha);
 
