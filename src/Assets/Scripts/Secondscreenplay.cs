@@ -73,7 +73,7 @@ public class Secondscreenplay : MonoBehaviour {
     void Update() {
 
     }
-    IEnumerator for_1() {
+    IEnumerator fade_selection1_to_2() {
         float i = 0.0f;
         while (i < 0.7f) {
             paintscreen_1.SetActive(true);
@@ -92,7 +92,7 @@ public class Secondscreenplay : MonoBehaviour {
         }
     }
 
-    IEnumerator for_2() {
+    IEnumerator fade_selection2_to_3() {
 
         float i = 0.0f;
         while (i < 0.7f) {
@@ -110,7 +110,7 @@ public class Secondscreenplay : MonoBehaviour {
             yield return 0;
         }
     }
-    IEnumerator for_3() {
+    IEnumerator fade_selection3_to_4() {
 
         float i = 0.0f;
         while (i < 0.7f) {
@@ -128,7 +128,7 @@ public class Secondscreenplay : MonoBehaviour {
             yield return 0;
         }
     }
-    IEnumerator for_4() {
+    IEnumerator fade_selection4_to_5() {
 
         float i = 0.0f;
         while (i < 0.7f) {
@@ -146,7 +146,7 @@ public class Secondscreenplay : MonoBehaviour {
             yield return 0;
         }
     }
-    IEnumerator for_5() {
+    IEnumerator fade_selection5_to_6() {
 
         float i = 0.0f;
         while (i < 0.7f) {
@@ -164,7 +164,7 @@ public class Secondscreenplay : MonoBehaviour {
             yield return 0;
         }
     }
-    IEnumerator for_6() {
+    IEnumerator fade_selection6_to_1() {
 
         float i = 0.0f;
         while (i < 0.7f) {
@@ -189,28 +189,28 @@ public class Secondscreenplay : MonoBehaviour {
     public void slection1_next() {
 
         paintscreen_2.SetActive(true);
-        StartCoroutine("for_1");
+        StartCoroutine("fade_selection1_to_2");
     }
 
     public void slection2_next() {
         paintscreen_3.SetActive(true);
-        StartCoroutine("for_2");
+        StartCoroutine("fade_selection2_to_3");
     }
     public void slection3_next() {
         paintscreen_4.SetActive(true);
-        StartCoroutine("for_3");
+        StartCoroutine("fade_selection3_to_4");
     }
     public void slection4_next() {
         paintscreen_5.SetActive(true);
-        StartCoroutine("for_4");
+        StartCoroutine("fade_selection4_to_5");
     }
     public void slection5_next() {
         paintscreen_6.SetActive(true);
-        StartCoroutine("for_5");
+        StartCoroutine("fade_selection5_to_6");
     }
     public void slection6_next() {
         paintscreen_1.SetActive(true);
-        StartCoroutine("for_6");
+        StartCoroutine("fade_selection6_to_1");
     }
 
     public void Onpanelbookpaint() {
