@@ -2,11 +2,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One test a job the game offers, numbered from the intro (01) to the paint book (19); the comb (10) and scissors (11) are in RuleTests.
+// One test a job the game offers, from the intro to the paint book.
 public class JobTests : Salon
 {
     [Fact]
-    public void Job01_IntroPlaysItsToolsInTurnThenLoadsAgainKeepingTheMenu()
+    public void IntroPlaysItsToolsInTurnThenLoadsAgainKeepingTheMenu()
     {
         var menu = Get("StartScreen.playbttn");
         var tool = Get("StartScreen.shampoo");
@@ -25,7 +25,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job02_EyesBlinkOnThePlayScreenThenOnTheChosenGirl()
+    public void EyesBlinkOnThePlayScreenThenOnTheChosenGirl()
     {
         Do("wait 0.25");
         Assert.False(Shown("Gameplay.play_eyes"));
@@ -39,7 +39,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job03_SoundButtonsSwapAndSetTheVolume()
+    public void SoundButtonsSwapAndSetTheVolume()
     {
         Do("Gameplay.OFFSoundPress");
         Assert.True(Shown("Gameplay.soundON"));
@@ -52,7 +52,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job04_RateShowsItsPanelAndFacebookOpensThePage()
+    public void RateShowsItsPanelAndFacebookOpensThePage()
     {
         Do("Gameplay.rate_visible");
         Assert.True(Shown("Gameplay.rate_Panel"));
@@ -60,7 +60,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job05_PlayShowsTheAdThenTheGirlSelection()
+    public void PlayShowsTheAdThenTheGirlSelection()
     {
         Assert.Contains("full-screen ad", Printed("Gameplay.OnPlayBttnpress"));
         Assert.False(Shown("Gameplay.playScreen"));
@@ -75,7 +75,7 @@ public class JobTests : Salon
     [InlineData("OnAlishaPress", 1, "alisha_Complete", false, false)]
     [InlineData("Onsadgirlpress", 3, "sadgirl_Complete", true, false)]
     [InlineData("Onjasminepress", 4, "jasmine_Complete", false, true)]
-    public void Job06_ChoosingAGirlOpensTheSpaWithHerAndHerTools(string girl, int selection, string complete, bool scissors, bool straightener)
+    public void ChoosingAGirlOpensTheSpaWithHerAndHerTools(string girl, int selection, string complete, bool scissors, bool straightener)
     {
         Choose(girl);
         Assert.False(Shown("Gameplay.firstScreen"));
@@ -87,7 +87,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job07_ShampooHeldOnTheHairFillsTheSliderAndReadiesTheShower()
+    public void ShampooHeldOnTheHairFillsTheSliderAndReadiesTheShower()
     {
         Choose("OnNessaPress");
         Do("Gameplay.Onshampoo 640 360", "wait 1");
@@ -106,7 +106,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job08_ShowerRainsWashesTheDirtAndReadiesTheDrier()
+    public void ShowerRainsWashesTheDirtAndReadiesTheDrier()
     {
         Choose("OnNessaPress");
         Hold("Onshampoo", "shampoo");
@@ -124,7 +124,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job09_HairDrierDriesTheBubblesAwayAndReadiesTheComb()
+    public void HairDrierDriesTheBubblesAwayAndReadiesTheComb()
     {
         Choose("OnNessaPress");
         Hold("Onshampoo", "shampoo");
@@ -138,10 +138,10 @@ public class JobTests : Salon
         Assert.False(Shown("Gameplay.hair_Drier_Particle"));
     }
 
-    // Job 10, the comb, and job 11, the scissors, are in RuleTests with their branches for each girl.
+    // The comb and the scissors are in RuleTests, with their branches for each girl.
 
     [Fact]
-    public void Job12_StraightenerStraightensJasminesHair()
+    public void StraightenerStraightensJasminesHair()
     {
         Choose("Onjasminepress");
         WashAndDry();
@@ -156,7 +156,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job13_HairDyeOnTheHairOpensTheColourPanelThatClosesUnchanged()
+    public void HairDyeOnTheHairOpensTheColourPanelThatClosesUnchanged()
     {
         Choose("OnAlishaPress");
         WashAndDry();
@@ -170,7 +170,7 @@ public class JobTests : Salon
 
     [Theory]
     [MemberData(nameof(Colours))]
-    public void Job13_EachHairColourColoursEveryGirlsHairAndClosesThePanel(string button, byte r, byte g, byte b)
+    public void EachHairColourColoursEveryGirlsHairAndClosesThePanel(string button, byte r, byte g, byte b)
     {
         Do("Gameplay.Onhairdyeforbrush");
         Assert.True(Shown("Gameplay.color_panel"));
@@ -182,7 +182,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job14_EyebrowsOnceUsableOpenTheirPanelAndShowTheHandTheFirstTime()
+    public void EyebrowsOnceUsableOpenTheirPanelAndShowTheHandTheFirstTime()
     {
         Choose("OnNessaPress");
         Do("Gameplay.OnEyebrows");
@@ -207,7 +207,7 @@ public class JobTests : Salon
 
     [Theory]
     [MemberData(nameof(Colours))]
-    public void Job14_EachEyebrowColourColoursTheFourGirlsEyebrows(string button, byte r, byte g, byte b)
+    public void EachEyebrowColourColoursTheFourGirlsEyebrows(string button, byte r, byte g, byte b)
     {
         Do("EyebrowsColor." + button);
         Assert.All(new[] { "jasmine", "mia", "nessa", "alisha" },
@@ -216,7 +216,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job15_MagnifierFindsTheGermsThatAreTappedAway()
+    public void MagnifierFindsTheGermsThatAreTappedAway()
     {
         Choose("OnAlishaPress");
         WashAndDry();
@@ -243,7 +243,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job15_GermsPanelOpensAndClosesPuttingTheMagnifierBack()
+    public void GermsPanelOpensAndClosesPuttingTheMagnifierBack()
     {
         Do("Gameplay.Magnifier_visible");
         Assert.True(Shown("Gameplay.germs_kill"));
@@ -255,7 +255,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job16_LettingGoGlidesTheToolBackAsItWas()
+    public void LettingGoGlidesTheToolBackAsItWas()
     {
         Choose("OnNessaPress");
         var start = Position("Gameplay.shampoo");
@@ -269,7 +269,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job17_NextStageSwapsTheStagesAndPutsTheToolsBack()
+    public void NextStageSwapsTheStagesAndPutsTheToolsBack()
     {
         Choose("OnNessaPress");
         var start = Position("Gameplay.shampoo");
@@ -302,7 +302,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job18_BackLoadsTheSceneAgainOnThePlayScreen()
+    public void BackLoadsTheSceneAgainOnThePlayScreen()
     {
         Choose("OnNessaPress");
         var scene = Get("Gameplay");
@@ -315,7 +315,7 @@ public class JobTests : Salon
     }
 
     [Fact]
-    public void Job19_PaintBookGoesRoundItsPagesAndClosesOntoTheGirlSelection()
+    public void PaintBookGoesRoundItsPagesAndClosesOntoTheGirlSelection()
     {
         Do("Secondscreenplay.Onpanelbookpaint");
         Assert.True(Shown("Secondscreenplay.paint_book_main"));

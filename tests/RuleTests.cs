@@ -5,7 +5,7 @@ using Xunit;
 // The rules the jobs rest on: the order of the tools, the slider, each girl's branch, what a reload keeps.
 public class RuleTests : Salon
 {
-    // Job 10: the comb turns the chosen girl's hair down and readies her next tools.
+    // The comb turns the chosen girl's hair down and readies her next tools.
     [Theory]
     [InlineData("OnNessaPress", "nessa_hair_UP", "nessa_hair_Down", false, false)]
     [InlineData("OnAlishaPress", "alisha_HairUP", "alisha_HairDOWN", true, false)]
@@ -31,7 +31,7 @@ public class RuleTests : Salon
             name => Assert.NotEqual(hairUp.StartsWith(name + "_"), Shown($"Secondscreenplay.{name}_collisionUP")));
     }
 
-    // Job 11: the scissors cut Nessa's or the sad girl's hair and ready the colours and the magnifier.
+    // The scissors cut Nessa's or the sad girl's hair and ready the colours and the magnifier.
     [Theory]
     [InlineData("OnNessaPress", "nessa")]
     [InlineData("Onsadgirlpress", "sad")]
